@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public enum LensflareStyle
+{
+	Ghosting = 0,
+	Hollywood = 1,
+	Combined = 2,
+}
