@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CarMain : MonoBehaviour
+{
+	public float currentSpeed;
+}
