@@ -11,11 +11,9 @@ public class WaterMovement : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		float time = Time.time; 
-	
 		// The offset climbs from 0 to 15 over 100/speed seconds (about 143 at 0.7), then falls
 		// back, so it stays bounded.
-		float curSpeed  = Mathf.PingPong(time*speed, 100) * 0.15f;
+		float curSpeed  = Mathf.PingPong(Time.time*speed, 100) * 0.15f;
 		
 		
 		gameObject.renderer.material.mainTextureOffset = new Vector2(curSpeed, curSpeed);
