@@ -13,10 +13,10 @@ public class WaterMovement : MonoBehaviour
 	{
 		// The offset climbs from 0 to 15 over 100/speed seconds (about 143 at 0.7), then falls
 		// back, so it stays bounded.
-		float curSpeed  = Mathf.PingPong(Time.time*speed, 100) * 0.15f;
+		float offset  = Mathf.PingPong(Time.time*speed, 100) * 0.15f;
 		
 		
-		gameObject.renderer.material.mainTextureOffset = new Vector2(curSpeed, curSpeed);
+		gameObject.renderer.material.mainTextureOffset = new Vector2(offset, offset);
 		// get the current materials color
 		Color color = gameObject.renderer.material.color;
 		
