@@ -6,7 +6,7 @@ using UnityEngine;
 
 ChangeWater change = new GameObject().AddComponent<ChangeWater>();
 change.waters = new GameObject[3];
-for (int i = 0; i < 3; i++)
+for (int i = 0; i < change.waters.Length; i++)
 {
 	change.waters[i] = new GameObject { active = i == 0 };
 	change.waters[i].AddComponent<Renderer>();
